@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SnapToGrid : MonoBehaviour
+{
+	public SnapToGrid()
+	{
+	}
+}
