@@ -156,10 +156,11 @@ public class PlayerMovement : MonoBehaviour {
         }
 
 
-        // On reaching the finish of level 12 the music objects are replaced; EndMoves is not set
-        // on this path or on the 32 and 42 paths.
+        // On reaching the finish of scene 12 the music objects are replaced; EndMoves is set here
+        // as on every finish path (the 32 and 42 paths also run the general branch above).
         if (collision.gameObject.tag == "FinishLevel" && Application.loadedLevel == 12)
         {
+            EndMoves = Moves;
             // The tag search runs again each pass, but Destroy removes objects only after the
             // frame, so index i still finds the same set.
             for (int i = 0, n = GameObject.FindGameObjectsWithTag("MusObject").Length; i < n; i++)
