@@ -103,7 +103,11 @@ public class MechanicTests
 	public void J13_ColourChallenge_QuicksandSparesTheStartKillsTheUncolouredAndRaisesTheColoured()
 	{
 		Open(3, () => Level(2, (0, "Quicksand"), (2, "Quicksand")));
-		Step(KeyCode.LeftArrow, 2);
+		Engine.Frame();
+		Assert.Null(GameObject.Find("SELose(Clone)"));
+		Step(KeyCode.LeftArrow);
+		Assert.Equal(1, PlayerMovement.Moves);
+		Step(KeyCode.LeftArrow);
 		AssertRestartedWithLoseSound();
 
 		Open(3, () => Level(2, (1, "GreenColorChange"), (2, "Quicksand")));

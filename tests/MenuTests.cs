@@ -110,7 +110,8 @@ public class MenuTests
 			music.BeginnerMusic = Prefab("BeginnerMusic", "MusObject", true);
 		});
 		Engine.Scenes[13] = () => new GameObject("Creator").AddComponent<CreateMusic>().MusicPrefab = Prefab("DesertMusic", "MusObject", true);
-		foreach ((int scene, string track) in new[] { (1, "TitleMusic"), (3, "BeginnerMusic"), (4, "BeginnerMusic"), (13, "DesertMusic"), (14, "DesertMusic") })
+		Engine.Scenes[15] = () => new GameObject("Creator").AddComponent<CreateMusic>().MusicPrefab = Prefab("SnowyMusic", "MusObject", true);
+		foreach ((int scene, string track) in new[] { (1, "TitleMusic"), (3, "BeginnerMusic"), (4, "BeginnerMusic"), (13, "DesertMusic"), (14, "DesertMusic"), (15, "SnowyMusic") })
 		{
 			Load(scene);
 			Assert.NotNull(GameObject.Find("Music"));
