@@ -40,7 +40,11 @@ public class LevelTests
 		Assert.Equal(10, Application.loadedLevel);
 		Assert.Equal(0, PlayerMovement.Moves);
 		Near(new Vector3(0, 1, 0), Player.transform.position);
-		Step(KeyCode.N);
+		// N held over three frames loads the next scene once.
+		Engine.Hold(KeyCode.N);
+		for (int i = 0; i < 3; i++)
+			Engine.Frame();
+		Engine.Release(KeyCode.N);
 		Assert.Equal(11, Application.loadedLevel);
 		Step(KeyCode.B);
 		Step(KeyCode.B);

@@ -107,13 +107,12 @@ public class PlayerMovement : MonoBehaviour {
         // frame after the reload checks.
         if (Physics.Raycast(transform.position, DownPlace, 1) == false)
             icestart = true;
-        // GetKey rather than GetKeyDown, so holding R, N or B reloads again on every frame the key
-        // stays down.
-        if (Input.GetKey(KeyCode.R))
+        // GetKeyDown, so holding R, N or B loads once per press, not on every frame the key stays down.
+        if (Input.GetKeyDown(KeyCode.R))
             RestartLevel();
-        if (Input.GetKey(KeyCode.N))
+        if (Input.GetKeyDown(KeyCode.N))
             Application.LoadLevel(Application.loadedLevel + 1);
-        if (Input.GetKey(KeyCode.B))
+        if (Input.GetKeyDown(KeyCode.B))
             Application.LoadLevel(Application.loadedLevel - 1); 
 
         //thingy because it doesn't put the player back for some reason

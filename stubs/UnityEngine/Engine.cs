@@ -14,6 +14,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Object> doomed = new List<Object>();
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+		internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
 		internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 		internal static int? levelToLoad;
 		internal static Vector2? guiClick;
@@ -42,6 +43,18 @@ namespace UnityEngine
 			keys.UnionWith(pressed);
 		}
 
+		/// <summary>Keys that go down in the next frame and stay held until Release.</summary>
+		public static void Hold(params KeyCode[] pressed)
+		{
+			keys.UnionWith(pressed);
+			held.UnionWith(pressed);
+		}
+
+		public static void Release(params KeyCode[] released)
+		{
+			held.ExceptWith(released);
+		}
+
 		/// <summary>An input axis's value, kept until set again.</summary>
 		public static void Axis(string name, float value)
 		{
@@ -67,6 +80,7 @@ namespace UnityEngine
 			doomed.Clear();
 			routines.Clear();
 			keys.Clear();
+			held.Clear();
 			axes.Clear();
 			Scenes.Clear();
 			Drawing.Clear();
@@ -232,7 +246,7 @@ namespace UnityEngine
 
 		public static bool GetKey(KeyCode key)
 		{
-			return Engine.keys.Contains(key);
+			return Engine.keys.Contains(key) || Engine.held.Contains(key);
 		}
 
 		public static bool GetKey(string name)
@@ -242,12 +256,12 @@ namespace UnityEngine
 
 		public static bool GetKeyDown(KeyCode key)
 		{
-			return GetKey(key);
+			return Engine.keys.Contains(key);
 		}
 
 		public static bool GetKeyDown(string name)
 		{
-			return GetKey(name);
+			return GetKeyDown(Enum.Parse<KeyCode>(name, true));
 		}
 
 		public static float GetAxis(string axisName)
