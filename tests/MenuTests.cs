@@ -73,6 +73,12 @@ public class MenuTests
 		Click("SelectDown");
 		Assert.Equal(2, SelectBehavior.selectpos);
 		Near(new Vector3(7, 5.3f, -5.5f), camera.position);
+		// On page 5 SelectUp moves 10 along x, and back on the page below.
+		for (int i = 0; i < 3; i++)
+			Click("SelectUp");
+		Near(new Vector3(10, 0, 0), GameObject.FindWithTag("SelectUp").transform.position);
+		Click("SelectDown");
+		Near(new Vector3(0, 0, 0), GameObject.FindWithTag("SelectUp").transform.position);
 	}
 
 	[Fact]

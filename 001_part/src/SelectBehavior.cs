@@ -19,19 +19,20 @@ public class SelectBehavior : MonoBehaviour
 	{
 		if (selectpos == 5 && gameObject.tag == "SelectUp")
 		{
+			transform.position = (Vector3)InitialPosition;
 			transform.Translate(new Vector3(10, 0, 0));
 		}
 		else
 		{
 			transform.position = (Vector3)InitialPosition;
 		}
-		// Translating after the reset keeps the offset at 10 units from InitialPosition rather
-		// than adding up each frame.
+		// Translating after the reset keeps each offset at 10 units from InitialPosition rather
+		// than adding up each frame; this else leaves SelectUp to the block above.
 		if (selectpos == 1 && gameObject.tag == "SelectDown")
 		{
 			transform.Translate(new Vector3(10, 0, 0));
 		}
-		else
+		else if (gameObject.tag != "SelectUp")
 		{
 			transform.position = (Vector3)InitialPosition;
 		}
