@@ -4,6 +4,7 @@ using System.Collections;
 public class GoopChange : MonoBehaviour {
 
 	public GameObject SolidGoop;
+	bool hardening;
 
 	/// <summary>
 	/// Unity accepts collision handlers as coroutines, which the delay below needs.
@@ -15,8 +16,9 @@ public class GoopChange : MonoBehaviour {
 			Destroy(gameObject); 
 		}
 
-		if (collision.gameObject.tag == "SolidGoop") {
-			// Goop touching solid goop hardens one second after the contact.
+		if (collision.gameObject.tag == "SolidGoop" && !hardening) {
+			// Goop touching solid goop hardens one second after the first contact, once.
+			hardening = true;
 			yield return new WaitForSeconds (1);
 			Instantiate (SolidGoop, transform.position, transform.rotation); 
 			Destroy (gameObject);
