@@ -17,63 +17,63 @@ public class CheckUnlock : MonoBehaviour
 		// placed it.
 		InitialPosition = transform.position;
 		
-		// Level1 is always shown. LevelN stays in place only when LevelUnlock.k is greater than
-		// N-1, so k acts as the count of unlocked levels. For example, k = 3 keeps Level1, Level2
-		// and Level3 and moves Level4 onward. Any tag that fails its check falls through to the
-		// final else and shifts 20 units along local X, away from its slot. Tags outside
-		// Level1-Level50 are also moved. A GameObject has only one tag, so at most one branch
+		// Level1 is always shown. LevelN stays in place only when LevelUnlock.MaxUnlockedLevel is
+		// greater than N-1, so it acts as the count of unlocked levels. For example, 3 keeps
+		// Level1, Level2 and Level3 and moves Level4 onward. Any tag that fails its check falls
+		// through to the final else and shifts 20 units along local X, away from its slot. Tags
+		// outside Level1-Level50 are also moved. A GameObject has only one tag, so at most one branch
 		// matches, and the order of the branches does not change the result. Raising the level
 		// count means adding a branch here and a matching case in OnMouseDown.
 		if(gameObject.tag == "Level1") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 1 && gameObject.tag == "Level2") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 2 && gameObject.tag == "Level3") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 3 && gameObject.tag == "Level4") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 4 && gameObject.tag == "Level5") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 5 && gameObject.tag == "Level6") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 6 && gameObject.tag == "Level7") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 7 && gameObject.tag == "Level8") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 8 && gameObject.tag == "Level9") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 9 && gameObject.tag == "Level10") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 10 && gameObject.tag == "Level11") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 11 && gameObject.tag == "Level12") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 12 && gameObject.tag == "Level13") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 13 && gameObject.tag == "Level14") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 14 && gameObject.tag == "Level15") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 15 && gameObject.tag == "Level16") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 16 && gameObject.tag == "Level17") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 17 && gameObject.tag == "Level18") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 18 && gameObject.tag == "Level19") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 19 && gameObject.tag == "Level20") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 20 && gameObject.tag == "Level21") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 21 && gameObject.tag == "Level22") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 22 && gameObject.tag == "Level23") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 23 && gameObject.tag == "Level24") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 24 && gameObject.tag == "Level25") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 25 && gameObject.tag == "Level26") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 26 && gameObject.tag == "Level27") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 27 && gameObject.tag == "Level28") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 28 && gameObject.tag == "Level29") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 29 && gameObject.tag == "Level30") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 30 && gameObject.tag == "Level31") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 31 && gameObject.tag == "Level32") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 32 && gameObject.tag == "Level33") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 33 && gameObject.tag == "Level34") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 34 && gameObject.tag == "Level35") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 35 && gameObject.tag == "Level36") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 36 && gameObject.tag == "Level37") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 37 && gameObject.tag == "Level38") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 38 && gameObject.tag == "Level39") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 39 && gameObject.tag == "Level40") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 40 && gameObject.tag == "Level41") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 41 && gameObject.tag == "Level42") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 42 && gameObject.tag == "Level43") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 43 && gameObject.tag == "Level44") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 44 && gameObject.tag == "Level45") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 45 && gameObject.tag == "Level46") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 46 && gameObject.tag == "Level47") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 47 && gameObject.tag == "Level48") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 48 && gameObject.tag == "Level49") transform.position = (Vector3)InitialPosition;
-		else if(LevelUnlock.k > 49 && gameObject.tag == "Level50") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 1 && gameObject.tag == "Level2") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 2 && gameObject.tag == "Level3") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 3 && gameObject.tag == "Level4") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 4 && gameObject.tag == "Level5") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 5 && gameObject.tag == "Level6") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 6 && gameObject.tag == "Level7") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 7 && gameObject.tag == "Level8") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 8 && gameObject.tag == "Level9") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 9 && gameObject.tag == "Level10") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 10 && gameObject.tag == "Level11") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 11 && gameObject.tag == "Level12") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 12 && gameObject.tag == "Level13") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 13 && gameObject.tag == "Level14") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 14 && gameObject.tag == "Level15") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 15 && gameObject.tag == "Level16") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 16 && gameObject.tag == "Level17") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 17 && gameObject.tag == "Level18") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 18 && gameObject.tag == "Level19") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 19 && gameObject.tag == "Level20") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 20 && gameObject.tag == "Level21") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 21 && gameObject.tag == "Level22") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 22 && gameObject.tag == "Level23") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 23 && gameObject.tag == "Level24") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 24 && gameObject.tag == "Level25") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 25 && gameObject.tag == "Level26") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 26 && gameObject.tag == "Level27") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 27 && gameObject.tag == "Level28") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 28 && gameObject.tag == "Level29") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 29 && gameObject.tag == "Level30") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 30 && gameObject.tag == "Level31") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 31 && gameObject.tag == "Level32") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 32 && gameObject.tag == "Level33") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 33 && gameObject.tag == "Level34") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 34 && gameObject.tag == "Level35") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 35 && gameObject.tag == "Level36") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 36 && gameObject.tag == "Level37") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 37 && gameObject.tag == "Level38") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 38 && gameObject.tag == "Level39") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 39 && gameObject.tag == "Level40") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 40 && gameObject.tag == "Level41") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 41 && gameObject.tag == "Level42") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 42 && gameObject.tag == "Level43") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 43 && gameObject.tag == "Level44") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 44 && gameObject.tag == "Level45") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 45 && gameObject.tag == "Level46") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 46 && gameObject.tag == "Level47") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 47 && gameObject.tag == "Level48") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 48 && gameObject.tag == "Level49") transform.position = (Vector3)InitialPosition;
+		else if(LevelUnlock.MaxUnlockedLevel > 49 && gameObject.tag == "Level50") transform.position = (Vector3)InitialPosition;
 		else transform.Translate(new Vector3(20,0,0));
 	}
 	
@@ -86,9 +86,9 @@ public class CheckUnlock : MonoBehaviour
 	/// Maps the clicked button's tag to a build index. Level2 through Level50 load scene N+2, so
 	/// Level2 loads 4 and Level50 loads 52. Level1 loads 53, a scene that CutFallNext moves on to
 	/// scene 3 once its object falls. Scenes 0-2 are the menu, info and select screens loaded by
-	/// ButtonClick. Reordering the build settings breaks every number in this method. LevelUnlock.k
-	/// is not checked here, so a locked button is only kept out of reach by the shift applied in
-	/// Start.
+	/// ButtonClick. Reordering the build settings breaks every number in this method.
+	/// LevelUnlock.MaxUnlockedLevel is not checked here, so a locked button is only kept out of reach
+	/// by the shift applied in Start.
 	/// </summary>
 	public virtual void OnMouseDown()
 	{

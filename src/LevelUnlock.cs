@@ -3,8 +3,6 @@ using UnityEngine;
 public class LevelUnlock : MonoBehaviour {
 
 	public static int MaxUnlockedLevel; 
-	// The same count under the name that CheckUnlock and MedalController read.
-	public static int k { get { return MaxUnlockedLevel; } }
 
 	// Use this for initialization
 	void Start () {

@@ -81,12 +81,12 @@ public class LevelTests
 		Assert.NotNull(GameObject.Find("SEWin(Clone)"));
 		Engine.Frame();
 		Assert.Equal(5, MedalController.M1);
-		Assert.Equal(2, LevelUnlock.k);
+		Assert.Equal(2, LevelUnlock.MaxUnlockedLevel);
 		Step(KeyCode.LeftArrow, 3);
 		Engine.Frame();
 		Assert.Equal(5, Application.loadedLevel);
 		Assert.Equal(3, MedalController.M2);
-		Assert.Equal(3, LevelUnlock.k);
+		Assert.Equal(3, LevelUnlock.MaxUnlockedLevel);
 		// Replaying level 1: fewer moves replace the count, more do not.
 		Load(3);
 		Step(KeyCode.LeftArrow, 3);
@@ -95,7 +95,7 @@ public class LevelTests
 		Step(KeyCode.RightArrow);
 		Step(KeyCode.LeftArrow, 4);
 		Assert.Equal(3, MedalController.M1);
-		Assert.Equal(3, LevelUnlock.k);
+		Assert.Equal(3, LevelUnlock.MaxUnlockedLevel);
 	}
 
 	[Fact]
