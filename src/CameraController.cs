@@ -8,13 +8,13 @@ public class CameraController : MonoBehaviour
 	{
 		var x = Input.GetAxis("Horizontal");
 		var z = Input.GetAxis("Vertical");
-		var a = 2 * Input.GetAxis("Horizontal");
-		var b = 2 * Input.GetAxis("Vertical");
+		var fastX = 2 * Input.GetAxis("Horizontal");
+		var fastZ = 2 * Input.GetAxis("Vertical");
 		if (Input.GetKey(KeyCode.LeftShift))
 		{
 			// Input is turned 45 degrees for the isometric view: pressing right (h = 1) moves (1,
 			// 0, -1). Shift doubles the step.
-			transform.Translate(a + b, 0, b - a);
+			transform.Translate(fastX + fastZ, 0, fastZ - fastX);
 		}
 		else
 		{
