@@ -4,7 +4,4 @@ using UnityEngine;
 [Serializable]
 public class SnapToGrid : MonoBehaviour
 {
-	public SnapToGrid()
-	{
-	}
 }
