@@ -28,7 +28,7 @@ public class ClickMus1 : MonoBehaviour
 			Destroy(i);
 		}
 
-		GameObject Music = (GameObject)Instantiate(BeginnerMusic, transform.position, transform.rotation);
+		Instantiate(BeginnerMusic, transform.position, transform.rotation);
 	}
 
 }

@@ -28,7 +28,7 @@ public class ClickMus2 : MonoBehaviour
 			Destroy(i);
 		}
 
-		GameObject Music = (GameObject)Instantiate(ForestMusic, transform.position, transform.rotation);
+		Instantiate(ForestMusic, transform.position, transform.rotation);
 	}
 
 }

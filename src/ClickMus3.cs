@@ -28,7 +28,7 @@ public class ClickMus3 : MonoBehaviour
 			Destroy(i);
 		}
 
-		GameObject Music = (GameObject)Instantiate(DesertMusic, transform.position, transform.rotation);
+		Instantiate(DesertMusic, transform.position, transform.rotation);
 	}
 
 }

@@ -28,7 +28,7 @@ public class ClickMus4 : MonoBehaviour
 			Destroy(i);
 		}
 
-		GameObject Music = (GameObject)Instantiate(SnowyMusic, transform.position, transform.rotation);
+		Instantiate(SnowyMusic, transform.position, transform.rotation);
 	}
 
 }

@@ -28,7 +28,7 @@ public class ClickMus5 : MonoBehaviour
 			Destroy(i);
 		}
 
-		GameObject Music = (GameObject)Instantiate(ShadowMusic, transform.position, transform.rotation);
+		Instantiate(ShadowMusic, transform.position, transform.rotation);
 	}
 
 }

@@ -18,7 +18,7 @@ public class CreateMusic : MonoBehaviour
 			{
 				Destroy(a);
 			}
-			GameObject Music = (GameObject)Instantiate(MusicPrefab, transform.position, transform.rotation);
+			Instantiate(MusicPrefab, transform.position, transform.rotation);
 		}
 
 	}

@@ -13,11 +13,9 @@ public class CutsceneDestroy : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		bool DestroyTrigger = true;
-	
 		// Checked every frame: this object is destroyed as soon as CutsceneDialogue.DestroyNow
 		// becomes true.
-		if (CutsceneDialogue.DestroyNow == DestroyTrigger)
+		if (CutsceneDialogue.DestroyNow)
 		{
 			Destroy(gameObject);
 		}

@@ -9,14 +9,12 @@ public class LampFader : MonoBehaviour {
 		// Show is only ever set true in this script, so after a lamp touches the object its alpha
 		// stays at 0.1. The alpha is only visible if the shader renders transparency.
 		if (Show == true) {
-					float x = 0.1f;
-		      Color newColor = renderer.material.color;
-					newColor.a = x;
-					renderer.material.color = newColor;
-		} else {
-			float x = 1;
 			Color newColor = renderer.material.color;
-			newColor.a = x;
+			newColor.a = 0.1f;
+			renderer.material.color = newColor;
+		} else {
+			Color newColor = renderer.material.color;
+			newColor.a = 1;
 			renderer.material.color = newColor;
 		}
 	}

@@ -28,10 +28,9 @@ public class PauseMenu : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool boolean1 = true;
-		if (paused == boolean1)
+		if (paused)
 		{
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 500), (float)(Screen.height / 2 - 50), (float)300, (float)100), "<size=40>Exit</size>"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 500, Screen.height / 2 - 50, 300, 100), "<size=40>Exit</size>"))
 			{
 				// timeScale is global and survives a level load, so it is reset first or the
 				// loaded scene would start frozen.
@@ -39,25 +38,24 @@ public class PauseMenu : MonoBehaviour
 				Application.LoadLevel(0);
 				paused = false;
 				// Only Exit removes the objects tagged MusObject; Restart leaves them.
-				GameObject[] gameObjectArray1 = GameObject.FindGameObjectsWithTag("MusObject");
-				foreach (GameObject o in gameObjectArray1)
+				foreach (GameObject o in GameObject.FindGameObjectsWithTag("MusObject"))
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)o);
+					Destroy(o);
 				}
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 50), (float)300, (float)100), "<size=40>Continue</size>"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, 300, 100), "<size=40>Continue</size>"))
 			{
 				Time.timeScale = 1f;
 				paused = false;
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 75), (float)(Screen.height / 2 + 100), (float)150, (float)75), "<size=25>Mute</size>"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 + 100, 150, 75), "<size=25>Mute</size>"))
 			{
 				// Each press flips M_Mute and pauses or resumes all audio through the global
 				// listener.
 				M_Mute = !Boo.Lang.Runtime.RuntimeServices.ToBool(M_Mute);
 				AudioListener.pause = Boo.Lang.Runtime.RuntimeServices.UnboxBoolean(M_Mute);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + 200), (float)(Screen.height / 2 - 50), (float)300, (float)100), "<size=40>Restart</size>"))
+			if (GUI.Button(new Rect(Screen.width / 2 + 200, Screen.height / 2 - 50, 300, 100), "<size=40>Restart</size>"))
 			{
 				Time.timeScale = 1f;
 				Application.LoadLevel(Application.loadedLevel);

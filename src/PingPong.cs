@@ -23,8 +23,7 @@ public class PingPong : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean1 = true;
-		if (forward == boolean1)
+		if (forward)
 		{
 			// MoveTowards never overshoots, so the position lands exactly on each end and the
 			// exact equality checks below can trigger the turn.

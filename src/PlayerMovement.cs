@@ -522,15 +522,10 @@ public class PlayerMovement : MonoBehaviour {
     //Method created in response to poor multi-level sound effect management
     public void DestroySoundEffects()
     {
-        GameObject WinSE = GameObject.Find("SEWin(Clone)");
-        Destroy(WinSE);
-        GameObject LoseSE = GameObject.Find("SELose(Clone)");
-        Destroy(LoseSE);
-        GameObject IceSE = GameObject.Find("SEIce(Clone)");
-        Destroy(IceSE);
-        GameObject ShrinkSE = GameObject.Find("SEShrink(Clone)");
-        Destroy(ShrinkSE);
-        GameObject GrowSE = GameObject.Find("SEGrow(Clone)");
-        Destroy(GrowSE);
+        Destroy(GameObject.Find("SEWin(Clone)"));
+        Destroy(GameObject.Find("SELose(Clone)"));
+        Destroy(GameObject.Find("SEIce(Clone)"));
+        Destroy(GameObject.Find("SEShrink(Clone)"));
+        Destroy(GameObject.Find("SEGrow(Clone)"));
     }
 }
