@@ -5,7 +5,7 @@ using static Build;
 public class CameraAndMoverTests
 {
 	[Fact]
-	public void J17_CameraControl_AxesShiftAndScreenEdgesPanAndTheWheelZooms()
+	public void CameraControl_AxesShiftAndScreenEdgesPanAndTheWheelZooms()
 	{
 		Open(3, () =>
 		{
@@ -47,7 +47,7 @@ public class CameraAndMoverTests
 	}
 
 	[Fact]
-	public void J18_ObliqueNear_TheNearPlaneBecomesTheHorizontalPlaneThroughPlane()
+	public void ObliqueNear_TheNearPlaneBecomesTheHorizontalPlaneThroughPlane()
 	{
 		Open(3, () =>
 		{
@@ -72,7 +72,7 @@ public class CameraAndMoverTests
 	}
 
 	[Fact]
-	public void J19_Movers_PingPongBeastFollowerAndJumpUp()
+	public void Movers_PingPongBeastFollowerAndJumpUp()
 	{
 		Open(3, () =>
 		{
@@ -106,7 +106,7 @@ public class CameraAndMoverTests
 	}
 
 	[Fact]
-	public void J19_Movers_PausedTimeStopsAPingPongPlatform()
+	public void Movers_PausedTimeStopsAPingPongPlatform()
 	{
 		Open(3, () =>
 		{

@@ -20,7 +20,7 @@ public class CutsceneTests
 	}
 
 	[Fact]
-	public void J11_Cutscenes_EachPressShowsTheNextLineAndMeetingScenesLoadTheirLevel()
+	public void Cutscenes_EachPressShowsTheNextLineAndMeetingScenesLoadTheirLevel()
 	{
 		foreach ((int scene, int next) in new[] { (54, 5), (55, 7), (56, 9), (57, 10), (58, 17), (59, 23), (60, 27) })
 		{
@@ -43,7 +43,7 @@ public class CutsceneTests
 	}
 
 	[Fact]
-	public void J11_Cutscenes_LastLinesOf53And62ClearTheSetAndAFallLoadsTheNextScene()
+	public void Cutscenes_LastLinesOf53And62ClearTheSetAndAFallLoadsTheNextScene()
 	{
 		foreach ((int scene, int lines, int next) in new[] { (53, 4, 3), (62, 5, 63) })
 		{
@@ -70,7 +70,7 @@ public class CutsceneTests
 	}
 
 	[Fact]
-	public void J11_Cutscenes_MeetAndLastLevelTilesLoadTheirCutscene()
+	public void Cutscenes_MeetAndLastLevelTilesLoadTheirCutscene()
 	{
 		string[] tags = { "MeetOrange", "MeetYellow", "MeetGreen", "MeetBlue", "MeetPurple", "MeetWhite", "MeetBlack", "LastLevel" };
 		for (int i = 0; i < tags.Length; i++)

@@ -6,7 +6,7 @@ using static Build;
 public class LevelTests
 {
 	[Fact]
-	public void J6_PlayerMoves_ArrowsStepOneUnitAndCountOnlyStepsTaken()
+	public void PlayerMoves_ArrowsStepOneUnitAndCountOnlyStepsTaken()
 	{
 		Open(3, () =>
 		{
@@ -31,7 +31,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J6_PlayerMoves_RReloadsNAndBChangeSceneAndFallingReloadsWithTheLoseSound()
+	public void PlayerMoves_RReloadsNAndBChangeSceneAndFallingReloadsWithTheLoseSound()
 	{
 		Open(10, () => Level(2));
 		Engine.Scenes[9] = Engine.Scenes[11] = Engine.Scenes[10];
@@ -68,7 +68,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J7_LevelFinish_LoadsTheNextLevelRaisesUnlocksAndKeepsTheBestCount()
+	public void LevelFinish_LoadsTheNextLevelRaisesUnlocksAndKeepsTheBestCount()
 	{
 		LevelUnlock.MaxUnlockedLevel = 0;
 		MedalController.M1 = MedalController.M2 = 0;
@@ -99,7 +99,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J7_LevelFinish_Scenes12_32_42SwapTheMusicAndLevel10GetsItsCountAndMedal()
+	public void LevelFinish_Scenes12_32_42SwapTheMusicAndLevel10GetsItsCountAndMedal()
 	{
 		LevelUnlock.MaxUnlockedLevel = 9;
 		MedalController.M10 = 0;
@@ -125,7 +125,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J9_HUD_DrawsTheLevelNumberAndTheMoveCount()
+	public void HUD_DrawsTheLevelNumberAndTheMoveCount()
 	{
 		Open(5, () =>
 		{
@@ -141,7 +141,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J10_PauseMenu_PPausesAndTheButtonsResumeMuteRestartAndExit()
+	public void PauseMenu_PPausesAndTheButtonsResumeMuteRestartAndExit()
 	{
 		Open(4, () =>
 		{

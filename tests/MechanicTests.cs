@@ -16,7 +16,7 @@ public class MechanicTests
 	}
 
 	[Fact]
-	public void J12_PuzzleMechanics_TheSwitchTurnsThePlayerAndTheArrowsFollow()
+	public void PuzzleMechanics_TheSwitchTurnsThePlayerAndTheArrowsFollow()
 	{
 		Open(3, () => Level(1, (1, "RotationSwitch")));
 		Step(KeyCode.LeftArrow);
@@ -26,7 +26,7 @@ public class MechanicTests
 	}
 
 	[Fact]
-	public void J12_PuzzleMechanics_ButtonsBypassShrinkGrowAndTeleporters()
+	public void PuzzleMechanics_ButtonsBypassShrinkGrowAndTeleporters()
 	{
 		string[] walls = { "ButtonWall", "ButtonTrig1", "ButtonTrig2", "ButtonTrig3" };
 		string[] buttons = { "Button", "Button1", "Button2", "Button3" };
@@ -74,7 +74,7 @@ public class MechanicTests
 	}
 
 	[Fact]
-	public void J13_ColourChallenge_ChangeTilesColourThePlayerAndOtherColourZonesRestart()
+	public void ColourChallenge_ChangeTilesColourThePlayerAndOtherColourZonesRestart()
 	{
 		Open(3, () => Level(3, (1, "RedColorChange"), (2, "RedColorZone"), (3, "BlueColorZone")));
 		Step(KeyCode.LeftArrow);
@@ -89,7 +89,7 @@ public class MechanicTests
 	}
 
 	[Fact]
-	public void J13_ColourChallenge_ShadowGoopBeastAndDestructionRestart()
+	public void ColourChallenge_ShadowGoopBeastAndDestructionRestart()
 	{
 		foreach (string tag in new[] { "ShadowGoop", "Beast", "Destruction" })
 		{
@@ -100,7 +100,7 @@ public class MechanicTests
 	}
 
 	[Fact]
-	public void J13_ColourChallenge_QuicksandSparesTheStartKillsTheUncolouredAndRaisesTheColoured()
+	public void ColourChallenge_QuicksandSparesTheStartKillsTheUncolouredAndRaisesTheColoured()
 	{
 		Open(3, () => Level(2, (0, "Quicksand"), (2, "Quicksand")));
 		Engine.Frame();
@@ -118,7 +118,7 @@ public class MechanicTests
 	}
 
 	[Fact]
-	public void J13_ColourChallenge_EnteringAGhostTakesItsColour()
+	public void ColourChallenge_EnteringAGhostTakesItsColour()
 	{
 		foreach ((string colour, Color expected) in new[] { ("Red", Color.red), ("Orange", new Color(1, 0.5f, 0)), ("Yellow", Color.yellow),
 			("Green", Color.green), ("Blue", Color.blue), ("Purple", Color.magenta), ("White", Color.white) })
@@ -143,7 +143,7 @@ public class MechanicTests
 	}
 
 	[Fact]
-	public void J14_IceTrap_SixSecondsOnIceSendsThePlayerBackGreyAndUncoloured()
+	public void IceTrap_SixSecondsOnIceSendsThePlayerBackGreyAndUncoloured()
 	{
 		Open(3, IceLevel);
 		Step(KeyCode.LeftArrow, 2);
@@ -158,7 +158,7 @@ public class MechanicTests
 	}
 
 	[Fact]
-	public void J14_IceTrap_LeavingTheIceFirstCancelsIt()
+	public void IceTrap_LeavingTheIceFirstCancelsIt()
 	{
 		Open(3, IceLevel);
 		Step(KeyCode.LeftArrow, 2);
@@ -171,7 +171,7 @@ public class MechanicTests
 	}
 
 	[Fact]
-	public void J15_Goop_PurifyClearsAtOnceAndSolidGoopHardensGoopAfterASecond()
+	public void Goop_PurifyClearsAtOnceAndSolidGoopHardensGoopAfterASecond()
 	{
 		Open(3, () =>
 		{
@@ -192,7 +192,7 @@ public class MechanicTests
 	}
 
 	[Fact]
-	public void J16_LampFade_TouchingALampDropsTheAlphaForGood()
+	public void LampFade_TouchingALampDropsTheAlphaForGood()
 	{
 		Open(3, () =>
 		{

@@ -23,7 +23,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J1_MainMenu_ButtonsLoadTheirScenesAndExitQuits()
+	public void MainMenu_ButtonsLoadTheirScenesAndExitQuits()
 	{
 		Open(0, () => Buttons<ButtonClick>("PlayButton", "InfoButton", "SelectBack", "ExitButton", "Untagged"));
 		Engine.Scenes[1] = Engine.Scenes[2] = Engine.Scenes[0];
@@ -41,7 +41,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J2_LevelSelect_UnlockedButtonsStayLockedOnesMoveAndClicksLoadTheLevel()
+	public void LevelSelect_UnlockedButtonsStayLockedOnesMoveAndClicksLoadTheLevel()
 	{
 		LevelUnlock.MaxUnlockedLevel = 3;
 		Open(2, () => Buttons<CheckUnlock>("Level1", "Level2", "Level3", "Level4", "Level50", "Untagged"));
@@ -55,7 +55,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J3_SelectPaging_UpAndDownTurnPagesAndMoveTheCamera()
+	public void SelectPaging_UpAndDownTurnPagesAndMoveTheCamera()
 	{
 		Open(2, () =>
 		{
@@ -82,7 +82,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J4_MusicPicker_EachButtonLeavesOnlyItsOwnTrack()
+	public void MusicPicker_EachButtonLeavesOnlyItsOwnTrack()
 	{
 		string[] tracks = { "BeginnerMusic", "ForestMusic", "DesertMusic", "SnowyMusic", "ShadowMusic" };
 		Open(0, () =>
@@ -107,7 +107,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J5_SceneMusic_KeptPlayerPlaysTitleThenBeginnerAndCreateMusicReplacesIt()
+	public void SceneMusic_KeptPlayerPlaysTitleThenBeginnerAndCreateMusicReplacesIt()
 	{
 		Open(0, () =>
 		{
@@ -126,7 +126,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J8_MedalBoard_EachRecordedLevelGetsTheMedalOfItsCutoffs()
+	public void MedalBoard_EachRecordedLevelGetsTheMedalOfItsCutoffs()
 	{
 		foreach (var f in typeof(MedalController).GetFields().Where(f => f.IsStatic))
 			f.SetValue(null, 0);
